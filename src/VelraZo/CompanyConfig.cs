@@ -1,0 +1,18 @@
+using grepapi.Models;
+
+namespace VelraZo
+{
+    public class CompanyConfig
+    {
+        public CompanyConfig()
+        {
+        }
+
+        public long CompanyID { get; set; }
+        public string Inn { get; set; }
+        public string Password { get; set; }
+        public string EncPassword { get; set; }
+    }
+
+
+}
