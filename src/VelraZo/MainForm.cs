@@ -492,7 +492,6 @@ namespace VelraZo
             // 
             NewCatalogNameBox.Location = new Point(32, 625);
             NewCatalogNameBox.Name = "NewCatalogNameBox";
-            NewCatalogNameBox.PlaceholderText = "Название нового каталога";
             NewCatalogNameBox.Size = new Size(215, 27);
             NewCatalogNameBox.TabIndex = 15;
             // 

@@ -127,7 +127,6 @@ partial class RegistrationForm
         friendMobileBox.Location = new Point(210, 449);
         friendMobileBox.MaxLength = 10;
         friendMobileBox.Name = "friendMobileBox";
-        friendMobileBox.PlaceholderText = "10 цифр без +7";
         friendMobileBox.Size = new Size(377, 27);
         friendMobileBox.TabIndex = 20;
         // 
@@ -221,7 +220,6 @@ partial class RegistrationForm
         companyMobileBox.Location = new Point(386, 162);
         companyMobileBox.MaxLength = 10;
         companyMobileBox.Name = "companyMobileBox";
-        companyMobileBox.PlaceholderText = "10 цифр без +7";
         companyMobileBox.Size = new Size(202, 27);
         companyMobileBox.TabIndex = 9;
         // 
