@@ -68,7 +68,8 @@ namespace VelraZo
             {
                 var file = CurrentProduct.Picture;
                 var ext = CurrentProduct.PictureExt;
-                string url = "https://storage.yandexcloud.net/grepbucket/" + $"{file}.{ext}";
+                string url = (Environment.GetEnvironmentVariable("LORRAREX_STORAGE_URL") ?? "https://storage.yandexcloud.net")
+                    + "/grepbucket/" + $"{file}.{ext}";
                 // The box stretches its image to fit, so it is sized to the stored picture size
                 // before loading to keep the picture's proportions.
                 pictureBox.Width = CurrentProduct.PictureWidth;

@@ -118,7 +118,8 @@ internal static class Program
     {
         using (var client = new HttpClient())
         {
-            using (var request = new HttpRequestMessage(HttpMethod.Get, "https://service.example/API"))
+            using (var request = new HttpRequestMessage(HttpMethod.Get,
+                Environment.GetEnvironmentVariable("LORRAREX_SERVICE_URL") ?? "https://service.example/API"))
             {
                 using (var response = client.Send(request))
                 {

@@ -227,7 +227,8 @@ namespace VelraZo
                 string name = CurrentShop.LocationPic;
                 string ext = CurrentShop.LocationPicExt;
                 // The picture is loaded from storage as "<LocationPic>.<LocationPicExt>".
-                string reflink = $"https://storage.example/shopbucket/{name}.{ext}";
+                string reflink = (Environment.GetEnvironmentVariable("LORRAREX_STORAGE_URL") ?? "https://storage.example")
+                    + $"/shopbucket/{name}.{ext}";
                 shopLocationBox.Load(reflink);
                 ClearShopImageBtn.Enabled = true;
             }
