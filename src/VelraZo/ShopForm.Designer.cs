@@ -387,6 +387,7 @@ namespace VelraZo
             ImgBtn.TabIndex = 9;
             ImgBtn.Text = "Загрузить схему проезда";
             ImgBtn.UseVisualStyleBackColor = true;
+            ImgBtn.Click += ImgBtn_Click;
             // 
             // shopLocationBox
             // 

@@ -83,6 +83,7 @@ namespace VelraZo
             MarketBox.Text = "";
             MarketBox.Enabled = false;
             MarketNameBox.Visible = false;        
+            MarketBox.Visible = true;
             catalogComboBox.SelectedIndex = -1;
             shopSegmentComboBox.SelectedIndex = -1;
             ShopWebBox.Text = "";
@@ -253,6 +254,7 @@ namespace VelraZo
             // An existing shop shows its market as read-only text. UpdateShopBtn_Click never
             // changes MarketId or ShopType, so both stay fixed after creation.
             MarketBox.Visible = false;
+            MarketNameBox.Visible = true;
             MarketNameBox.Text = marketName;
             MarketNameBox.ReadOnly = true;
             ShopWebBox.Text = CurrentShop.ShopWeb;
@@ -295,6 +297,7 @@ namespace VelraZo
                 MarketBox.Items.Clear();
                 MarketBox.Items.AddRange(Program.MarketList.Where(m => m.ProfileType == CurrentShop.ShopType).Select(m => m.MarketName).ToArray());              
                 MarketBox.SelectedIndex = -1;
+                MarketBox.Enabled = true;
                 CurrentShop.MarketId = null;
             }
         }
