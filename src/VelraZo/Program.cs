@@ -114,7 +114,7 @@ internal static class Program
         config.Password = password;
     }
 
-    private static string GetApiAddress()
+    internal static string GetApiAddress()
     {
         using (var client = new HttpClient())
         {
