@@ -116,6 +116,7 @@ namespace VelraZo
             {
                 ProductList = ApiClient.GetProducts(CurrentCatalog.CatalogId);
                 ProductLinkList = ProductList.Select(p => new ProductLink(p)).ToList();
+                bindingSource1.Position = 0;
                 bindingSource1.DataSource = ProductLinkList;
                 dataGridView1.Refresh();
             }
@@ -139,6 +140,7 @@ namespace VelraZo
                 p.Name.ToLower().Contains(keyword)
                 || p.Description.ToLower().Contains(keyword))
                 .ToList();
+            bindingSource1.Position = 0;
             bindingSource1.DataSource = ProductLinkList;
             dataGridView1.Refresh();
         }
@@ -218,6 +220,7 @@ namespace VelraZo
             KeywordBox.Text = "";
             ProductList.Remove(product);
             ProductLinkList = ProductList.Select(p => new ProductLink(p)).ToList();
+            bindingSource1.Position = 0;
             bindingSource1.DataSource = ProductLinkList;
             dataGridView1.Refresh();
         }
@@ -308,6 +311,7 @@ namespace VelraZo
             dataGridView1.MultiSelect = false;
             dataGridView1.Name = "dataGridView1";
             dataGridView1.ReadOnly = true;
+            dataGridView1.AllowUserToAddRows = false;
             dataGridView1.RowHeadersWidth = 51;
             dataGridView1.Size = new Size(1027, 627);
             dataGridView1.TabIndex = 0;

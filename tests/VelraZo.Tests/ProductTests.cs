@@ -53,6 +53,13 @@ public class ProductTests
         Assert.Equal(new[] { "Инструмент", "Крепёж" }, ApiClient.GetCompanyCatalogs().Select(c => c.CatalogName));
         Assert.Equal("Крепёж", list.SelectedItem);
         Assert.Empty(GridNames(form));
+
+        list.SelectedIndex = 0;
+        Assert.Equal(new[] { "Дрель" }, GridNames(form));
+        list.SelectedIndex = 1;
+        Assert.Empty(GridNames(form));
+        list.SelectedIndex = 0;
+        Assert.Equal(new[] { "Дрель" }, GridNames(form));
     }
 
     [Fact]
@@ -148,13 +155,12 @@ public class ProductTests
         CreateProduct("Молоток", "Стальной");
         using var form = ShowMainForm(0);
         var grid = Find<DataGridView>(form, "dataGridView1");
-        // The first row: Mono's CurrencyManager throws when a rebind leaves the current row past the end.
-        grid.CurrentCell = grid.Rows[0].Cells[1];
+        grid.CurrentCell = grid.Rows[1].Cells[1];
 
         string message = AnswerMessageBox(Find<Button>(form, "DeleteProductBtn"), DialogResult.Yes);
 
-        Assert.Equal("Вы действительно хотите удалить продукт Дрель?", message);
-        Assert.Equal(new[] { "Молоток" }, ApiClient.GetProducts(catalog.CatalogId).Select(p => p.ProductName));
-        Assert.Equal(new[] { "Молоток" }, GridNames(form));
+        Assert.Equal("Вы действительно хотите удалить продукт Молоток?", message);
+        Assert.Equal(new[] { "Дрель" }, ApiClient.GetProducts(catalog.CatalogId).Select(p => p.ProductName));
+        Assert.Equal(new[] { "Дрель" }, GridNames(form));
     }
 }
