@@ -248,7 +248,7 @@ namespace VelraZo
             // EditForm
             // 
             AutoScaleDimensions = new SizeF(8F, 20F);
-            AutoScaleMode = AutoScaleMode.Font;
+            AutoScaleMode = AutoScaleMode.None;
             ClientSize = new Size(1087, 806);
             Controls.Add(BrandBox);
             Controls.Add(label9);

@@ -502,7 +502,7 @@ namespace VelraZo
             // MainForm
             // 
             AutoScaleDimensions = new SizeF(8F, 20F);
-            AutoScaleMode = AutoScaleMode.Font;
+            AutoScaleMode = AutoScaleMode.None;
             ClientSize = new Size(1306, 753);
             Controls.Add(NewCatalogNameBox);
             Controls.Add(CreateCatalogBtn);

@@ -74,7 +74,7 @@ partial class RegModeForm
         // RegModeForm
         // 
         AutoScaleDimensions = new SizeF(8F, 20F);
-        AutoScaleMode = AutoScaleMode.Font;
+        AutoScaleMode = AutoScaleMode.None;
         ClientSize = new Size(770, 312);
         Controls.Add(FileKeyBtn);
         Controls.Add(Type1Btn);

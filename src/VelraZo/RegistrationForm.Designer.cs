@@ -301,7 +301,7 @@ partial class RegistrationForm
         // RegistrationForm
         // 
         AutoScaleDimensions = new SizeF(8F, 20F);
-        AutoScaleMode = AutoScaleMode.Font;
+        AutoScaleMode = AutoScaleMode.None;
         ClientSize = new Size(744, 645);
         Controls.Add(CloseFormBtn);
         Controls.Add(UpdateCompanyBtn);

@@ -449,7 +449,7 @@ namespace VelraZo
             // ShopForm
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(8F, 20F);
-            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             ClientSize = new System.Drawing.Size(1321, 824);
             Controls.Add(SaveNewShopBtn);
             Controls.Add(tabControl1);
