@@ -36,6 +36,11 @@ namespace VelraZo
 
         private void ImgBtn_Click(object sender, EventArgs e)
         {
+            // Before a shop is shown or started there is none to take the picture.
+            if (CurrentShop == null)
+            {
+                return;
+            }
             using (OpenFileDialog d = new OpenFileDialog())
             {
                 if (d.ShowDialog() == DialogResult.OK)
@@ -48,7 +53,8 @@ namespace VelraZo
                     File.Delete(ServiceFileName);
                     // The picture is stretched to exactly 800x600 whatever its aspect ratio, for
                     // example 1000x1000 becomes 800x600.
-                    Bitmap b = new Bitmap(Bitmap.FromFile(d.FileName), new Size(800, 600));
+                    using var source = Bitmap.FromFile(d.FileName);
+                    using Bitmap b = new Bitmap(source, new Size(800, 600));
                     b.Save(ServiceFileName, System.Drawing.Imaging.ImageFormat.Png);
                     // The upload returns the stored file's name. ShowShop rebuilds the picture
                     // address from that name plus LocationPicExt.
@@ -104,7 +110,7 @@ namespace VelraZo
         }
         private void SaveNewShopBtn_Click(object sender, EventArgs e)
         {
-            // A new shop needs a catalog, a profile and a market before anything is sent.
+            // A new shop needs a catalog, a profile, a market and a segment before anything is sent.
             if (catalogComboBox.SelectedIndex == -1)
             {
                 MessageBox.Show("Необходимо выбрать каталог");
@@ -118,6 +124,11 @@ namespace VelraZo
             if (MarketBox.SelectedIndex==-1)
             {
                 MessageBox.Show("Необходимо выбрать рынок");
+                return;
+            }
+            if (shopSegmentComboBox.SelectedIndex == -1)
+            {
+                MessageBox.Show("Необходимо выбрать сегмент торговли");
                 return;
             }
             CurrentShop.ShopName = ShopNameBox.Text;

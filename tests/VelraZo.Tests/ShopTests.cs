@@ -62,6 +62,13 @@ public class ShopTests
     [Fact]
     public void LocationPictureIsUploadedSavedAndShownAgain()
     {
+        using (var empty = new ShopForm())
+        {
+            empty.Show();
+            Find<TabControl>(empty, "tabControl1").SelectedIndex = 1;
+            ChooseFile(Find<Button>(empty, "ImgBtn"), Picture(100, 100));
+            Assert.Null(Find<PictureBox>(empty, "shopLocationBox").Image);
+        }
         ApiClient.CreateShop(new Shop
         {
             ShopName = "Инструмент", CustomerMobile = "+79161234567", MarketId = 1,
@@ -82,7 +89,7 @@ public class ShopTests
     }
 
     [Fact]
-    public void NewShopWithoutCatalogProfileOrMarketIsRefused()
+    public void NewShopWithoutCatalogProfileMarketOrSegmentIsRefused()
     {
         using var form = ShowNewShop();
         var save = Find<Button>(form, "SaveNewShopBtn");
@@ -91,6 +98,8 @@ public class ShopTests
         Assert.Equal("Необходимо выбрать тип магазина", AnswerMessageBox(save));
         Find<ComboBox>(form, "ProfileTypeCombo").SelectedIndex = 0;
         Assert.Equal("Необходимо выбрать рынок", AnswerMessageBox(save));
+        Find<ComboBox>(form, "MarketBox").SelectedIndex = 0;
+        Assert.Equal("Необходимо выбрать сегмент торговли", AnswerMessageBox(save));
         Assert.Empty(ApiClient.GetShops());
     }
 }
