@@ -80,9 +80,9 @@ namespace VelraZo
             if (CurrentProduct.CategoryId != null)
             {
                 var localProductCategory = Program.ProductCategories.FirstOrDefault(c => c.CategoryId == CurrentProduct.CategoryId.Value);
-                var categoryName =  localProductCategory.CategoryName;
-                // IndexOf gives -1 when the name is not in the list, which leaves nothing
-                // selected.
+                var categoryName =  localProductCategory?.CategoryName;
+                // IndexOf gives -1 when the category or its name is not in the list, which
+                // leaves nothing selected.
                 ProductCategoryBox.SelectedIndex = items.ToList().IndexOf(categoryName);
             }
             else
@@ -109,7 +109,7 @@ namespace VelraZo
 
                 string path2 = Path.Combine(Program.LorrarexFolder, "high_res_product.png");
                 File.Delete(path2);
-                Bitmap bitmap = (Bitmap)Image.FromFile(ofd.FileName);
+                using Bitmap bitmap = (Bitmap)Image.FromFile(ofd.FileName);
 
                 int height = 0;
                 int width = 0;
@@ -118,30 +118,30 @@ namespace VelraZo
                 // large copy is always twice the small one on each side.
                 if (bitmap.Width > bitmap.Height)
                 {
-                    new Bitmap(bitmap, new Size(400, 300)).Save(path, System.Drawing.Imaging.ImageFormat.Png);
+                    using (var resized = new Bitmap(bitmap, new Size(400, 300))) resized.Save(path, System.Drawing.Imaging.ImageFormat.Png);
                     pictureBox.Width = 400;
                     pictureBox.Height = 300;
-                    new Bitmap(bitmap, new Size(800, 600)).Save(path2, System.Drawing.Imaging.ImageFormat.Png);
+                    using (var resized = new Bitmap(bitmap, new Size(800, 600))) resized.Save(path2, System.Drawing.Imaging.ImageFormat.Png);
                     width = 800;
                     height = 600;
                 }
                 else if (bitmap.Width == bitmap.Height)
                 {
-                    new Bitmap(bitmap, new Size(400, 400)).Save(path, System.Drawing.Imaging.ImageFormat.Png);
+                    using (var resized = new Bitmap(bitmap, new Size(400, 400))) resized.Save(path, System.Drawing.Imaging.ImageFormat.Png);
                     pictureBox.Width = 400;
                     pictureBox.Height = 400;
 
-                    new Bitmap(bitmap, new Size(800, 800)).Save(path2, System.Drawing.Imaging.ImageFormat.Png);
+                    using (var resized = new Bitmap(bitmap, new Size(800, 800))) resized.Save(path2, System.Drawing.Imaging.ImageFormat.Png);
                     width = 800;
                     height = 800;
                 }
                 else
                 {
-                    new Bitmap(bitmap, new Size(300, 400)).Save(path, System.Drawing.Imaging.ImageFormat.Png);
+                    using (var resized = new Bitmap(bitmap, new Size(300, 400))) resized.Save(path, System.Drawing.Imaging.ImageFormat.Png);
                     pictureBox.Width = 300;
                     pictureBox.Height = 400;
 
-                    new Bitmap(bitmap, new Size(600, 800)).Save(path2, System.Drawing.Imaging.ImageFormat.Png);
+                    using (var resized = new Bitmap(bitmap, new Size(600, 800))) resized.Save(path2, System.Drawing.Imaging.ImageFormat.Png);
                     width = 600;
                     height = 800;
                 }
@@ -172,6 +172,8 @@ namespace VelraZo
             pictureBox.Image = null;
             CurrentProduct.Picture = null;
             CurrentProduct.PictureExt = null;
+            CurrentProduct.HighResPicture = null;
+            CurrentProduct.HighResPictureExt = null;
         }
 
         private void CreateProductBtn_Click(object sender, EventArgs e)

@@ -124,6 +124,12 @@ public class ProductTests
         Assert.Equal("4990", Find<TextBox>(edit, "priceBox").Text);
         Assert.Equal(Program.ProductCategories[0].CategoryName, Find<ComboBox>(edit, "ProductCategoryBox").SelectedItem);
 
+        using (var unknownCategory = new EditForm { CurrentProduct = new Product { ProductName = "Дрель", CategoryId = 999 } })
+        {
+            unknownCategory.Show();
+            Assert.Equal(-1, Find<ComboBox>(unknownCategory, "ProductCategoryBox").SelectedIndex);
+        }
+
         Find<TextBox>(edit, "ProductName").Text = "Дрель-шуруповёрт";
         Find<TextBox>(edit, "priceBox").Text = "5490";
         Find<Button>(edit, "UpdateProductBtn").PerformClick();
@@ -133,19 +139,26 @@ public class ProductTests
     }
 
     [Fact]
-    public void ProductPictureIsLoadedFromStorage()
+    public void ProductPictureIsLoadedFromStorageAndClearedWithItsHighResCopy()
     {
         var product = CreateProduct("Дрель", "Ударная");
         product.Picture = ApiClient.UploadFile(Program.Config.CompanyID, Program.Config.Password, Picture(40, 30));
         product.PictureExt = "png";
         product.PictureWidth = 400;
         product.PictureHeight = 300;
+        product.HighResPicture = ApiClient.UploadFile(Program.Config.CompanyID, Program.Config.Password, Picture(80, 60));
+        product.HighResPictureExt = "png";
         ApiClient.UpdateProduct(product);
 
         using var edit = new EditForm { CurrentProduct = ApiClient.GetProducts(catalog.CatalogId).Single() };
         edit.Show();
 
         Assert.Equal(new Size(40, 30), Find<PictureBox>(edit, "pictureBox").Image.Size);
+
+        Find<Button>(edit, "ClearImageBtn").PerformClick();
+        Find<Button>(edit, "UpdateProductBtn").PerformClick();
+        product = ApiClient.GetProducts(catalog.CatalogId).Single();
+        Assert.Equal(new string[] { null, null }, new[] { product.Picture, product.HighResPicture });
     }
 
     [Fact]
