@@ -79,7 +79,7 @@ public partial class RegistrationForm : Form
         CurrentCompany.BusinessAddress = companyAddressBox.Text;
         CurrentCompany.FriendInn = friendInnBox.Text;
         CurrentCompany.FriendPhone = "+7" + friendMobileBox.Text;
-        CurrentCompany.CompanyPassword = "111";
+        CurrentCompany.CompanyPassword = Guid.NewGuid().ToString("N");
 
         // вызываем метод регистрации - получаем какие-то данные, в том числе CompanyID и записываем - при следующих запусках сразу попадаем в CompanyID и можем регистрироваться
         var resultCompany = ApiClient.RegisterCompany_V2(CurrentCompany);
@@ -97,12 +97,13 @@ public partial class RegistrationForm : Form
 
     private void UpdateCompanyBtn_Click(object sender, EventArgs e)
     {
-        // Only the editable contact fields come from the form; everything else is sent back as
-        // GetCompany returned it.
+        // Only the contact fields come from the form and the password from the config; everything
+        // else is sent back as GetCompany returned it.
         CurrentCompany.BusinessMobile = "+7" + companyMobileBox.Text;
         CurrentCompany.BusinessEmail = companyEmailBox.Text;
         CurrentCompany.BusinessAddress = companyAddressBox.Text;
-        CurrentCompany.CompanyPassword = "111";
+        CurrentCompany.FriendPhone = "+7" + friendMobileBox.Text;
+        CurrentCompany.CompanyPassword = Program.Config.Password;
         ApiClient.UpdateCompany_V2(CurrentCompany);
         this.DialogResult = DialogResult.OK;
     }

@@ -64,5 +64,6 @@ public class RegistrationTests
         Assert.Equal("+79269998877", company.BusinessMobile);
         Assert.Equal("sales@romashka.example", company.BusinessEmail);
         Assert.Equal("ООО Ромашка", company.CompanyName);
+        Assert.Equal("+79035556677", company.FriendPhone);
     }
 }

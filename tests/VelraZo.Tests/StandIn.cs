@@ -63,7 +63,7 @@ public sealed class StandIn : IDisposable
         var company = ApiClient.RegisterCompany_V2(new Company
         {
             Inn = "7701234567", CompanyName = "ООО Ромашка", BusinessMobile = "+79161234567",
-            BusinessEmail = "info@romashka.example", BusinessAddress = "Москва", FriendPhone = "+7"
+            BusinessEmail = "info@romashka.example", BusinessAddress = "Москва", FriendPhone = "+79035556677"
         });
         Program.Config = new CompanyConfig { CompanyID = company.CompanyId, Inn = company.Inn, Password = company.CompanyPassword };
         return company;
