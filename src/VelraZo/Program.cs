@@ -54,8 +54,8 @@ internal static class Program
         string newconfigName =  Path.Combine(LorrarexFolder, "lorrarex.json");
         File.Copy(filename, newconfigName);
         string configfile = File.ReadAllText(newconfigName);
-        // A file that fails to parse or decrypt is left on disk and Config keeps its previous
-        // value.
+        // A file that fails to parse or decrypt is removed again and its error passes on to the
+        // caller; Config keeps its previous value.
         try
         {
             var newConfig = System.Text.Json.JsonSerializer.Deserialize<CompanyConfig>(configfile);
@@ -67,7 +67,8 @@ internal static class Program
         }
         catch
         {
-
+            File.Delete(newconfigName);
+            throw;
         }
     }
 

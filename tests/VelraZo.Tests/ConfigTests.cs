@@ -83,14 +83,15 @@ public class ConfigTests
     }
 
     [Fact]
-    public void KeyFileThatDoesNotParseKeepsConfig()
+    public void KeyFileThatDoesNotParseThrowsIsNotKeptAndKeepsConfig()
     {
         var before = Program.Config = new CompanyConfig { CompanyID = 7, Password = "s3cret" };
         string keyFile = Path.GetTempFileName();
         File.WriteAllText(keyFile, "not a key");
 
-        Program.ImportConfig(keyFile);
+        Assert.ThrowsAny<Exception>(() => Program.ImportConfig(keyFile));
 
+        Assert.False(File.Exists(StandIn.ConfigFile));
         Assert.Same(before, Program.Config);
     }
 }
