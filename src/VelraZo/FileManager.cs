@@ -10,11 +10,12 @@ public class FileManager
 {
     public static Guid UploadFile(long companyId, string filename, string filepath)
     {
-        var httpClient = new HttpClient();
-        var request = new HttpRequestMessage(HttpMethod.Post, "http://localhost:5028/api/v1/file?companyId=1&ext=png");
+        using var httpClient = new HttpClient();
+        using var request = new HttpRequestMessage(HttpMethod.Post,
+            $"http://localhost:5028/api/v1/file?companyId={companyId}&ext={Path.GetExtension(filename).TrimStart('.')}");
         request.Headers.Add("Password", "YOUR_PASSWORD");
-        var content = new MultipartFormDataContent();
-        content.Add(new StreamContent(File.OpenRead("/C:/1/test.png")), "files", "/C:/1/test.png");
+        using var content = new MultipartFormDataContent();
+        content.Add(new StreamContent(File.OpenRead(filepath)), "files", filename);
         request.Content = content;
         using var resp = httpClient.Send(request);
         // A non-success status throws here, before the body is read.
