@@ -29,9 +29,9 @@ namespace VelraZo
         private void InitializeComponent()
         {
             label1 = new Label();
-            ProductName = new TextBox();
+            ProductNameBox = new TextBox();
             label2 = new Label();
-            ProductDescription = new TextBox();
+            ProductDescriptionBox = new TextBox();
             label3 = new Label();
             pictureBox = new PictureBox();
             UploadImageBtn = new Button();
@@ -39,7 +39,7 @@ namespace VelraZo
             priceBox = new TextBox();
             label5 = new Label();
             UpdateProductBtn = new Button();
-            button3 = new Button();
+            CloseFormBtn = new Button();
             ClearImageBtn = new Button();
             CreateProductBtn = new Button();
             label6 = new Label();
@@ -62,12 +62,12 @@ namespace VelraZo
             label1.TabIndex = 0;
             label1.Text = "Название:";
             // 
-            // ProductName
+            // ProductNameBox
             // 
-            ProductName.Location = new Point(160, 33);
-            ProductName.Name = "ProductName";
-            ProductName.Size = new Size(241, 27);
-            ProductName.TabIndex = 1;
+            ProductNameBox.Location = new Point(160, 33);
+            ProductNameBox.Name = "ProductNameBox";
+            ProductNameBox.Size = new Size(241, 27);
+            ProductNameBox.TabIndex = 1;
             // 
             // label2
             // 
@@ -78,12 +78,12 @@ namespace VelraZo
             label2.TabIndex = 2;
             label2.Text = "Описание:";
             // 
-            // ProductDescription
+            // ProductDescriptionBox
             // 
-            ProductDescription.Location = new Point(160, 78);
-            ProductDescription.Name = "ProductDescription";
-            ProductDescription.Size = new Size(817, 27);
-            ProductDescription.TabIndex = 3;
+            ProductDescriptionBox.Location = new Point(160, 78);
+            ProductDescriptionBox.Name = "ProductDescriptionBox";
+            ProductDescriptionBox.Size = new Size(817, 27);
+            ProductDescriptionBox.TabIndex = 3;
             // 
             // label3
             // 
@@ -149,15 +149,15 @@ namespace VelraZo
             UpdateProductBtn.UseVisualStyleBackColor = true;
             UpdateProductBtn.Click += UpdateProductBtn_Click;
             // 
-            // button3
+            // CloseFormBtn
             // 
-            button3.Location = new Point(981, 767);
-            button3.Name = "button3";
-            button3.Size = new Size(94, 29);
-            button3.TabIndex = 11;
-            button3.Text = "Отмена";
-            button3.UseVisualStyleBackColor = true;
-            button3.Click += button3_Click;
+            CloseFormBtn.Location = new Point(981, 767);
+            CloseFormBtn.Name = "CloseFormBtn";
+            CloseFormBtn.Size = new Size(94, 29);
+            CloseFormBtn.TabIndex = 11;
+            CloseFormBtn.Text = "Отмена";
+            CloseFormBtn.UseVisualStyleBackColor = true;
+            CloseFormBtn.Click += CloseFormBtn_Click;
             // 
             // ClearImageBtn
             // 
@@ -260,7 +260,7 @@ namespace VelraZo
             Controls.Add(label6);
             Controls.Add(CreateProductBtn);
             Controls.Add(ClearImageBtn);
-            Controls.Add(button3);
+            Controls.Add(CloseFormBtn);
             Controls.Add(UpdateProductBtn);
             Controls.Add(label5);
             Controls.Add(priceBox);
@@ -268,9 +268,9 @@ namespace VelraZo
             Controls.Add(UploadImageBtn);
             Controls.Add(pictureBox);
             Controls.Add(label3);
-            Controls.Add(ProductDescription);
+            Controls.Add(ProductDescriptionBox);
             Controls.Add(label2);
-            Controls.Add(ProductName);
+            Controls.Add(ProductNameBox);
             Controls.Add(label1);
             Name = "EditForm";
             StartPosition = FormStartPosition.CenterParent;
@@ -284,9 +284,9 @@ namespace VelraZo
         #endregion
 
         private Label label1;
-        private TextBox ProductName;
+        private TextBox ProductNameBox;
         private Label label2;
-        private TextBox ProductDescription;
+        private TextBox ProductDescriptionBox;
         private Label label3;
         private PictureBox pictureBox;
         private Button UploadImageBtn;
@@ -294,7 +294,7 @@ namespace VelraZo
         private TextBox priceBox;
         private Label label5;
         private Button UpdateProductBtn;
-        private Button button3;
+        private Button CloseFormBtn;
         private Button ClearImageBtn;
         private Button CreateProductBtn;
         private Label label6;

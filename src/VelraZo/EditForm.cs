@@ -22,7 +22,7 @@ namespace VelraZo
             InitializeComponent();
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void CloseFormBtn_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
         }
@@ -59,8 +59,8 @@ namespace VelraZo
 
             CreateProductBtn.Enabled = false;
             UpdateProductBtn.Enabled = true;
-            ProductName.Text = CurrentProduct.ProductName;
-            ProductDescription.Text = CurrentProduct.Description;
+            ProductNameBox.Text = CurrentProduct.ProductName;
+            ProductDescriptionBox.Text = CurrentProduct.Description;
             priceBox.Text = CurrentProduct.Price.ToString();
             SerialNoBox.Text = CurrentProduct.SerialNo;
             ManUrlBox.Text = CurrentProduct.ManufacturerUrl;
@@ -107,8 +107,8 @@ namespace VelraZo
                 // missing.
                 File.Delete(path);
 
-                string path2 = Path.Combine(Program.LorrarexFolder, "high_res_product.png");
-                File.Delete(path2);
+                string highResPath = Path.Combine(Program.LorrarexFolder, "high_res_product.png");
+                File.Delete(highResPath);
                 using Bitmap bitmap = (Bitmap)Image.FromFile(ofd.FileName);
 
                 int height = 0;
@@ -121,7 +121,7 @@ namespace VelraZo
                     using (var resized = new Bitmap(bitmap, new Size(400, 300))) resized.Save(path, System.Drawing.Imaging.ImageFormat.Png);
                     pictureBox.Width = 400;
                     pictureBox.Height = 300;
-                    using (var resized = new Bitmap(bitmap, new Size(800, 600))) resized.Save(path2, System.Drawing.Imaging.ImageFormat.Png);
+                    using (var resized = new Bitmap(bitmap, new Size(800, 600))) resized.Save(highResPath, System.Drawing.Imaging.ImageFormat.Png);
                     width = 800;
                     height = 600;
                 }
@@ -131,7 +131,7 @@ namespace VelraZo
                     pictureBox.Width = 400;
                     pictureBox.Height = 400;
 
-                    using (var resized = new Bitmap(bitmap, new Size(800, 800))) resized.Save(path2, System.Drawing.Imaging.ImageFormat.Png);
+                    using (var resized = new Bitmap(bitmap, new Size(800, 800))) resized.Save(highResPath, System.Drawing.Imaging.ImageFormat.Png);
                     width = 800;
                     height = 800;
                 }
@@ -141,7 +141,7 @@ namespace VelraZo
                     pictureBox.Width = 300;
                     pictureBox.Height = 400;
 
-                    using (var resized = new Bitmap(bitmap, new Size(600, 800))) resized.Save(path2, System.Drawing.Imaging.ImageFormat.Png);
+                    using (var resized = new Bitmap(bitmap, new Size(600, 800))) resized.Save(highResPath, System.Drawing.Imaging.ImageFormat.Png);
                     width = 600;
                     height = 800;
                 }
@@ -155,7 +155,7 @@ namespace VelraZo
                 CurrentProduct.PictureHeight = pictureBox.Height;
 
                 CurrentProduct.HighResPicture =
-                    ApiClient.UploadFile(Program.Config.CompanyID, Program.Config.Password, path2, "png");
+                    ApiClient.UploadFile(Program.Config.CompanyID, Program.Config.Password, highResPath, "png");
                 CurrentProduct.HighResPictureExt = "png";
                 CurrentProduct.HighResWidth = width;
                 CurrentProduct.HighResHeight = height;
@@ -163,7 +163,7 @@ namespace VelraZo
                 // Reached only if both uploads succeed; otherwise the temporary files stay until
                 // the next upload deletes them.
                 File.Delete(path);
-                File.Delete(path2);
+                File.Delete(highResPath);
             }
         }
 
@@ -189,8 +189,8 @@ namespace VelraZo
                 CurrentProduct.Price = price;
             }
 
-            CurrentProduct.ProductName = ProductName.Text;
-            CurrentProduct.Description = ProductDescription.Text;
+            CurrentProduct.ProductName = ProductNameBox.Text;
+            CurrentProduct.Description = ProductDescriptionBox.Text;
             CurrentProduct.SerialNo = SerialNoBox.Text;
             CurrentProduct.ManufacturerUrl = ManUrlBox.Text;
             if (!CurrentProduct.ManufacturerUrl.StartsWith("http")&&!string.IsNullOrEmpty(CurrentProduct.ManufacturerUrl))
@@ -235,8 +235,8 @@ namespace VelraZo
                 CurrentProduct.Price = price;
             }
 
-            CurrentProduct.ProductName = ProductName.Text;
-            CurrentProduct.Description = ProductDescription.Text;
+            CurrentProduct.ProductName = ProductNameBox.Text;
+            CurrentProduct.Description = ProductDescriptionBox.Text;
             CurrentProduct.SerialNo = SerialNoBox.Text;
             CurrentProduct.ManufacturerUrl = ManUrlBox.Text;
             if (!CurrentProduct.ManufacturerUrl.StartsWith("http")&&!string.IsNullOrEmpty(CurrentProduct.ManufacturerUrl))

@@ -85,8 +85,8 @@ public class ProductTests
         using var form = ShowMainForm(0);
         using var timer = WhenOpen(f => f is EditForm, edit =>
         {
-            Find<TextBox>(edit, "ProductName").Text = "Уровень";
-            Find<TextBox>(edit, "ProductDescription").Text = "Пузырьковый, 60 см";
+            Find<TextBox>(edit, "ProductNameBox").Text = "Уровень";
+            Find<TextBox>(edit, "ProductDescriptionBox").Text = "Пузырьковый, 60 см";
             Find<TextBox>(edit, "priceBox").Text = "1500";
             Find<ComboBox>(edit, "ProductCategoryBox").SelectedIndex = 1;
             Find<TextBox>(edit, "BrandBox").Text = "Зубр";
@@ -107,7 +107,7 @@ public class ProductTests
     {
         using var edit = new EditForm { CatalogId = catalog.CatalogId };
         edit.Show();
-        Find<TextBox>(edit, "ProductName").Text = "Уровень";
+        Find<TextBox>(edit, "ProductNameBox").Text = "Уровень";
         Find<TextBox>(edit, "priceBox").Text = "12.50";
         Find<Button>(edit, "CreateProductBtn").PerformClick();
 
@@ -120,7 +120,7 @@ public class ProductTests
         CreateProduct("Дрель", "Ударная", 4990);
         using var edit = new EditForm { CurrentProduct = ApiClient.GetProducts(catalog.CatalogId).Single() };
         edit.Show();
-        Assert.Equal("Дрель", Find<TextBox>(edit, "ProductName").Text);
+        Assert.Equal("Дрель", Find<TextBox>(edit, "ProductNameBox").Text);
         Assert.Equal("4990", Find<TextBox>(edit, "priceBox").Text);
         Assert.Equal(Program.ProductCategories[0].CategoryName, Find<ComboBox>(edit, "ProductCategoryBox").SelectedItem);
 
@@ -130,7 +130,7 @@ public class ProductTests
             Assert.Equal(-1, Find<ComboBox>(unknownCategory, "ProductCategoryBox").SelectedIndex);
         }
 
-        Find<TextBox>(edit, "ProductName").Text = "Дрель-шуруповёрт";
+        Find<TextBox>(edit, "ProductNameBox").Text = "Дрель-шуруповёрт";
         Find<TextBox>(edit, "priceBox").Text = "5490";
         Find<Button>(edit, "UpdateProductBtn").PerformClick();
 
