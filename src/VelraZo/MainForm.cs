@@ -58,7 +58,7 @@ namespace VelraZo
             set { _currentCatalog = value; }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             if (Program.Config == null)
             {
@@ -109,7 +109,7 @@ namespace VelraZo
             }
             // CatalogNames and the list box items come from the same array in the same order, so
             // the list box index is also an index into CatalogNames.
-            string name = CatalogNames[(CatalogListBox.SelectedIndex)];
+            string name = CatalogNames[CatalogListBox.SelectedIndex];
             // With duplicate catalog names, the first match wins.
             CurrentCatalog = CatalogList.FirstOrDefault(c => c.CatalogName == name);
             if (CurrentCatalog != null)
@@ -172,7 +172,7 @@ namespace VelraZo
             }
         }
 
-        private void editBtn_Click(object sender, EventArgs e)
+        private void EditBtn_Click(object sender, EventArgs e)
         {
             if (CurrentCatalog == null)
             { return; }
@@ -205,7 +205,7 @@ namespace VelraZo
             {
                 return;
             }
-            // Same row-to-list rule as in editBtn_Click.
+            // Same row-to-list rule as in EditBtn_Click.
             ProductLink link = ProductLinkList[dataGridView1.CurrentRow.Index];
             if (MessageBox.Show($"Вы действительно хотите удалить продукт {link.Name}?", "", MessageBoxButtons.YesNo) != DialogResult.Yes)
             {
@@ -375,7 +375,7 @@ namespace VelraZo
             EditBtn.TabIndex = 2;
             EditBtn.Text = "Изменить продукт";
             EditBtn.UseVisualStyleBackColor = true;
-            EditBtn.Click += editBtn_Click;
+            EditBtn.Click += EditBtn_Click;
             // 
             // DeleteProductBtn
             // 
@@ -524,7 +524,7 @@ namespace VelraZo
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Редактор каталога продуктов - версия 2.0  от 06.08.2025";
             WindowState = FormWindowState.Maximized;
-            Load += Form1_Load;
+            Load += MainForm_Load;
             ((System.ComponentModel.ISupportInitialize)dataGridView1).EndInit();
             ((System.ComponentModel.ISupportInitialize)bindingSource1).EndInit();
             ResumeLayout(false);
