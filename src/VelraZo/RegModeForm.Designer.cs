@@ -9,7 +9,7 @@ partial class RegModeForm
     #region Windows Form Designer generated code
 
     private Label label1;
-    private Button Type1Btn;
+    private Button RegisterNewBtn;
     private Button FileKeyBtn;
     private OpenFileDialog openFileDialog1;
 
@@ -29,7 +29,7 @@ partial class RegModeForm
     private void InitializeComponent()
     {
         label1 = new Label();
-        Type1Btn = new Button();
+        RegisterNewBtn = new Button();
         FileKeyBtn = new Button();
         openFileDialog1 = new OpenFileDialog();
         SuspendLayout();
@@ -44,16 +44,16 @@ partial class RegModeForm
         label1.TabIndex = 0;
         label1.Text = "Укажите способ начала работы";
         // 
-        // Type1Btn
+        // RegisterNewBtn
         // 
-        Type1Btn.Font = new Font("Segoe UI", 14F);
-        Type1Btn.Location = new Point(35, 191);
-        Type1Btn.Name = "Type1Btn";
-        Type1Btn.Size = new Size(675, 82);
-        Type1Btn.TabIndex = 1;
-        Type1Btn.Text = "Зарегистрировать компанию и магазин с нуля";
-        Type1Btn.UseVisualStyleBackColor = true;
-        Type1Btn.Click += Type1Btn_Click;
+        RegisterNewBtn.Font = new Font("Segoe UI", 14F);
+        RegisterNewBtn.Location = new Point(35, 191);
+        RegisterNewBtn.Name = "RegisterNewBtn";
+        RegisterNewBtn.Size = new Size(675, 82);
+        RegisterNewBtn.TabIndex = 1;
+        RegisterNewBtn.Text = "Зарегистрировать компанию и магазин с нуля";
+        RegisterNewBtn.UseVisualStyleBackColor = true;
+        RegisterNewBtn.Click += RegisterNewBtn_Click;
         // 
         // FileKeyBtn
         // 
@@ -77,12 +77,12 @@ partial class RegModeForm
         AutoScaleMode = AutoScaleMode.None;
         ClientSize = new Size(770, 312);
         Controls.Add(FileKeyBtn);
-        Controls.Add(Type1Btn);
+        Controls.Add(RegisterNewBtn);
         Controls.Add(label1);
-        Name = "ProfileTypeForm";
+        Name = "RegModeForm";
         StartPosition = FormStartPosition.CenterParent;
         Text = "Инициализация системы";
-        Load += ProfileTypeForm_Load;
+        Load += RegModeForm_Load;
         ResumeLayout(false);
         PerformLayout();
     }

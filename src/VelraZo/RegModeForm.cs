@@ -11,7 +11,7 @@ public partial class RegModeForm : Form
         InitializeComponent();
     }
 
-    private void Type1Btn_Click(object sender, EventArgs e)
+    private void RegisterNewBtn_Click(object sender, EventArgs e)
     {
         // 2 means register from scratch, 1 means a config file was imported.
         RegMode = 2; // регистраця с нуля
@@ -29,10 +29,9 @@ public partial class RegModeForm : Form
         }
     }
 
-    private void ProfileTypeForm_Load(object sender, EventArgs e)
+    private void RegModeForm_Load(object sender, EventArgs e)
     {
         // -1 remains when the form is closed without choosing a mode.
         RegMode = -1;
-        return;
     }
 }
