@@ -6,10 +6,10 @@ public class StringEncryptor
     private readonly byte[] key;
     private readonly byte[] iv;
 
-    public StringEncryptor(string keyString, string ivString = "435345")
+    public StringEncryptor(string keyString, string saltString = "435345")
     {
-        byte[] ivBytes = Encoding.UTF8.GetBytes(ivString);
-        using var deriveBytes = new Rfc2898DeriveBytes(keyString, ivBytes, 10000);
+        byte[] saltBytes = Encoding.UTF8.GetBytes(saltString);
+        using var deriveBytes = new Rfc2898DeriveBytes(keyString, saltBytes, 10000);
         key = deriveBytes.GetBytes(32);
         iv = deriveBytes.GetBytes(16);
     }
