@@ -137,11 +137,11 @@ internal static class Program
                         // Takes the text between "<h1>API:" and the next "</h1>", e.g.
                         // "<h1>API:abc</h1>" gives "abc". If either marker is absent, IndexOf
                         // returns -1 and Substring throws.
-                        int ind_start = resp.IndexOf("<h1>API:");
-                        int ind_end = resp.IndexOf("</h1>");
+                        int startIndex = resp.IndexOf("<h1>API:");
+                        int endIndex = resp.IndexOf("</h1>");
                         int shift = "<h1>API:".Length;
 
-                        return resp.Substring(ind_start + shift, ind_end - ind_start - shift);
+                        return resp.Substring(startIndex + shift, endIndex - startIndex - shift);
 
                     }
                 }
@@ -151,14 +151,10 @@ internal static class Program
 
     private static string EncryptString(string plaintext, string password)
     {
-        StringEncryptor se = new StringEncryptor(password, "SALT_PLACEHOLDER");
-        var encString = se.Encrypt(plaintext);
-        return encString;
+        return new StringEncryptor(password, "SALT_PLACEHOLDER").Encrypt(plaintext);
     }
     private static string DecryptString(string? encrypted, string password)
     {
-        StringEncryptor se = new StringEncryptor(password, "SALT_PLACEHOLDER");
-        var decString = se.Decrypt(encrypted);
-        return decString;
+        return new StringEncryptor(password, "SALT_PLACEHOLDER").Decrypt(encrypted);
     }
 }
