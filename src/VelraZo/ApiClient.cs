@@ -153,9 +153,9 @@ namespace VelraZo
             return JsonSerializer.Deserialize<Company>(responseString, JsonOptions);
         }
 
-        public static Company RegisterCompany_V2(Company ci)
+        public static Company RegisterCompany_V2(Company company)
         {
-            var body = JsonSerializer.Serialize(ci, JsonOptions);
+            var body = JsonSerializer.Serialize(company, JsonOptions);
             var responseString = Post("/api/v2/company/register-company", body, apikey: ZenvezaApiKey);
             return JsonSerializer.Deserialize<Company>(responseString, JsonOptions);
         }
@@ -163,13 +163,13 @@ namespace VelraZo
         public static void UpdateCompany(CompanyInfo companyInfo)
         {
             var body = JsonSerializer.Serialize(companyInfo);
-            var responseString = Post("/api/v1/company/update-company", body, Program.Config.CompanyID, Program.Config.Password);
+            Post("/api/v1/company/update-company", body, Program.Config.CompanyID, Program.Config.Password);
         }
 
-        public static void UpdateCompany_V2(Company companyInfo)
+        public static void UpdateCompany_V2(Company company)
         {
-            var body = JsonSerializer.Serialize(companyInfo);
-            var responseString = Post("/api/v2/company/update-company", body, Program.Config.CompanyID, Program.Config.Password);
+            var body = JsonSerializer.Serialize(company);
+            Post("/api/v2/company/update-company", body, Program.Config.CompanyID, Program.Config.Password);
         }
 
         public static Shop GetShop()
@@ -188,20 +188,20 @@ namespace VelraZo
         public static void CreateProduct(Product newProduct)
         {
             var body = JsonSerializer.Serialize(newProduct);
-            var responseString = Post("/api/product/create", body, Program.Config.CompanyID,
+            Post("/api/product/create", body, Program.Config.CompanyID,
                 Program.Config.Password);
         }
 
-        public static void UpdateProduct(Product newProduct)
+        public static void UpdateProduct(Product product)
         {
-            var body = JsonSerializer.Serialize(newProduct);
-            var responseString = Post("/api/product/update", body, Program.Config.CompanyID,
+            var body = JsonSerializer.Serialize(product);
+            Post("/api/product/update", body, Program.Config.CompanyID,
                 Program.Config.Password);
         }
 
         public static void DeleteProduct(Guid productId)
         {
-            var responseString = Post($"/api/product/delete?productID={productId}", null, Program.Config.CompanyID,
+            Post($"/api/product/delete?productID={productId}", null, Program.Config.CompanyID,
                 Program.Config.Password);
         }
 
@@ -250,7 +250,7 @@ namespace VelraZo
         {
             var body = JsonSerializer.Serialize(shop);
 
-            var responseString = Post("/api/v2/shop/update", body, Program.Config.CompanyID,
+            Post("/api/v2/shop/update", body, Program.Config.CompanyID,
                 Program.Config.Password);
         }
     }
