@@ -49,18 +49,18 @@ namespace VelraZo
                     shopLocationBox.Load();
                     // The resized copy goes to a fixed file name in Program.LorrarexFolder. It is
                     // deleted before writing and again after uploading.
-                    string ServiceFileName = Path.Combine(Program.LorrarexFolder, "shop.png");
-                    File.Delete(ServiceFileName);
+                    string serviceFileName = Path.Combine(Program.LorrarexFolder, "shop.png");
+                    File.Delete(serviceFileName);
                     // The picture is stretched to exactly 800x600 whatever its aspect ratio, for
                     // example 1000x1000 becomes 800x600.
                     using var source = Bitmap.FromFile(d.FileName);
                     using Bitmap b = new Bitmap(source, new Size(800, 600));
-                    b.Save(ServiceFileName, System.Drawing.Imaging.ImageFormat.Png);
+                    b.Save(serviceFileName, System.Drawing.Imaging.ImageFormat.Png);
                     // The upload returns the stored file's name. ShowShop rebuilds the picture
                     // address from that name plus LocationPicExt.
-                    CurrentShop.LocationPic = ApiClient.UploadFile(Program.Config.CompanyID, Program.Config.Password, ServiceFileName, "png");
+                    CurrentShop.LocationPic = ApiClient.UploadFile(Program.Config.CompanyID, Program.Config.Password, serviceFileName, "png");
                     CurrentShop.LocationPicExt = "png";
-                    File.Delete(ServiceFileName);
+                    File.Delete(serviceFileName);
                 }               
             }                                  
         }
