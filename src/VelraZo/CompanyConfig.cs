@@ -1,5 +1,3 @@
-using grepapi.Models;
-
 namespace VelraZo
 {
     public class CompanyConfig
